@@ -18,7 +18,7 @@ namespace RhinoCodePlatform.Rhino3D.Projects.Plugin
         [ProjectCommand_filterC.Instance.CommandId] = ProjectCode.filterC,
         [ProjectCommand_MatchP.Instance.CommandId] = ProjectCode.MatchP,
         [ProjectCommand_offsetP.Instance.CommandId] = ProjectCode.offsetP,
-        [ProjectCommand_47cf0432.Instance.CommandId] = ProjectCode.AreaP2,
+        [ProjectCommand_AreaP2.Instance.CommandId] = ProjectCode.AreaP2,
       };
     }
 
